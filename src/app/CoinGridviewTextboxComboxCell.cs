@@ -28,7 +28,7 @@ namespace meterial.app
 
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
-            DataGridViewComboBoxEditingControl comboxControl = DataGridView.EditingControl as DataGridViewComboBoxEditingControl;
+            DataGridViewComboBoxEditingControl comboxControl = MeterialFunction.ComboEditingControl(DataGridView);
 
             // Only columns 3, 4 and 0 set a list; any other column keeps whatever source the
             // editing control already has.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -240,12 +241,30 @@ namespace meterial.app
 
         private static void ShowGrid(DataGridView grid, DataTable table, params DataGridViewColumn[] columns)
         {
+            // A reload from a CellValueChanged handler comes while the edit is being committed.
+            if (grid.IsCurrentCellInEditMode)
+            {
+                grid.CancelEdit();
+            }
             grid.DataSource = null;
             grid.AutoGenerateColumns = false;
             grid.Columns.Clear();
             grid.Columns.AddRange(columns);
             grid.Columns["id"].ReadOnly = true;
             grid.DataSource = table;
+        }
+
+        /// <summary>
+        /// 表格的下拉编辑控件。Mono 的 DataGridViewTextBoxCell 会换上它自己的文本框，此时换回下拉框
+        /// </summary>
+        internal static DataGridViewComboBoxEditingControl ComboEditingControl(DataGridView grid)
+        {
+            if (!(grid.EditingControl is DataGridViewComboBoxEditingControl))
+            {
+                typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(grid, new DataGridViewComboBoxEditingControl(), null);
+            }
+            return (DataGridViewComboBoxEditingControl)grid.EditingControl;
         }
 
         private static DataGridViewColumn Column(DataGridViewColumn column, string field, string header)

@@ -17,7 +17,7 @@ namespace meterial.app
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
-            DataGridViewComboBoxEditingControl ctl = this.DataGridView.EditingControl as DataGridViewComboBoxEditingControl;
+            DataGridViewComboBoxEditingControl ctl = MeterialFunction.ComboEditingControl(this.DataGridView);
 
             // Columns 0, 3, 4 and 6 get a list; any other column gets no DataSource.
             if (this.ColumnIndex == 0)

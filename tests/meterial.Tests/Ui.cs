@@ -52,8 +52,10 @@ public static class Ui
         {
             if (DateTime.Now > deadline)
             {
-                unexpected = unexpected ?? "a dialog did not close";
+                unexpected = unexpected ?? "a dialog did not close: " + string.Join(";", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "/" + MessageText(f) + "/" + f.Modal + "/" + f.Visible));
+                System.IO.File.AppendAllText("/tmp/ui.log", unexpected + Environment.StackTrace + "\n");
                 foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) open.DialogResult = DialogResult.Cancel;
+                return;
             }
             // A dialog is answered once each time it is shown: the same login dialog comes back.
             Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
@@ -102,6 +104,7 @@ public static class Ui
     {
         return form =>
         {
+            System.IO.File.AppendAllText("/tmp/ui.log", MessageText(form) + " -> " + result + "\n");
             Shown.Add(MessageText(form));
             form.DialogResult = result;
         };
@@ -123,8 +126,8 @@ public static class Ui
     {
         return form =>
         {
-            form.Controls.Find("fileNameComboBox", true).Concat(Controls(form).OfType<ComboBox>()).First().Text = path;
-            Controls(form).OfType<Button>().First(b => b.Text == "Save" || b.Text == "&Save").PerformClick();
+            Controls(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Controls(form).OfType<Button>().First(b => b.Text == "Save").PerformClick();
         };
     }
 
