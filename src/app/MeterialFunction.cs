@@ -241,10 +241,16 @@ namespace meterial.app
 
         private static void ShowGrid(DataGridView grid, DataTable table, params DataGridViewColumn[] columns)
         {
-            // A reload from a CellValueChanged handler comes while the edit is being committed.
+            // A reload from a CellValueChanged handler comes while the edit is being committed:
+            // it waits until the grid has finished with the edited row.
             if (grid.IsCurrentCellInEditMode)
             {
-                grid.CancelEdit();
+                grid.BeginInvoke(new MethodInvoker(delegate { ShowGrid(grid, table, columns); }));
+                return;
+            }
+            if (grid.DataSource != null)
+            {
+                grid.BindingContext[grid.DataSource].CancelCurrentEdit();
             }
             grid.DataSource = null;
             grid.AutoGenerateColumns = false;
