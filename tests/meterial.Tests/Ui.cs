@@ -52,8 +52,7 @@ public static class Ui
         {
             if (DateTime.Now > deadline)
             {
-                unexpected = unexpected ?? "a dialog did not close: " + string.Join(";", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "/" + MessageText(f) + "/" + f.Modal + "/" + f.Visible));
-                System.IO.File.AppendAllText("/tmp/ui.log", unexpected + Environment.StackTrace + "\n");
+                unexpected = unexpected ?? "a dialog did not close";
                 foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) open.DialogResult = DialogResult.Cancel;
                 return;
             }
@@ -104,7 +103,6 @@ public static class Ui
     {
         return form =>
         {
-            System.IO.File.AppendAllText("/tmp/ui.log", MessageText(form) + " -> " + result + "\n");
             Shown.Add(MessageText(form));
             form.DialogResult = result;
         };
