@@ -267,8 +267,11 @@ namespace meterial.app
         {
             if (!(grid.EditingControl is DataGridViewComboBoxEditingControl))
             {
+                DataGridViewComboBoxEditingControl combo = new DataGridViewComboBoxEditingControl();
+                // 其文本与选中项不同步：选中第一项时也要写回文本
+                combo.SelectionChangeCommitted += delegate { combo.Text = combo.GetItemText(combo.SelectedItem); };
                 typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .SetValue(grid, new DataGridViewComboBoxEditingControl(), null);
+                    .SetValue(grid, combo, null);
             }
             return (DataGridViewComboBoxEditingControl)grid.EditingControl;
         }
