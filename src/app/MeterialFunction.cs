@@ -142,6 +142,7 @@ namespace meterial.app
             }
             dt.Rows.Add("共计", dt.Rows.Count.ToString());
             ShowGrid(grid, dt, TextColumn("id", "编号"), TextColumn("name", "名称"), DelColumn());
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
         #endregion
 
