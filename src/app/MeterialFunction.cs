@@ -249,6 +249,7 @@ namespace meterial.app
                 grid.BeginInvoke(new MethodInvoker(delegate { ShowGrid(grid, table, columns); }));
                 return;
             }
+            // An unsaved new row of the old list is dropped while that list is still shown.
             if (grid.DataSource != null)
             {
                 grid.BindingContext[grid.DataSource].CancelCurrentEdit();
