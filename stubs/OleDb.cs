@@ -48,23 +48,18 @@ namespace System.Data.OleDb
 
     public class OleDbCommand
     {
-        private readonly SqliteCommand inner;
+        internal readonly SqliteCommand Inner;
         public readonly OleDbParameterCollection Parameters;
 
         public OleDbCommand(string sql, OleDbConnection connection)
         {
-            inner = new SqliteCommand(ToSqlite(sql, connection.Inner), connection.Inner);
-            Parameters = new OleDbParameterCollection(inner);
-        }
-
-        internal SqliteCommand Inner
-        {
-            get { return inner; }
+            Inner = new SqliteCommand(ToSqlite(sql, connection.Inner), connection.Inner);
+            Parameters = new OleDbParameterCollection(Inner);
         }
 
         public int ExecuteNonQuery()
         {
-            return inner.ExecuteNonQuery();
+            return Inner.ExecuteNonQuery();
         }
 
         // Text outside quoted literals: #date# becomes a quoted ISO date. A quoted value that an

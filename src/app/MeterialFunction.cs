@@ -358,28 +358,28 @@ namespace meterial.app
                 return;
             }
             StringBuilder csv = new StringBuilder();
-            List<string> cells = new List<string>();
+            List<object> names = new List<object>();
             foreach (DataColumn column in table.Columns)
             {
-                cells.Add(CsvCell(column.ColumnName));
+                names.Add(column.ColumnName);
             }
-            csv.AppendLine(string.Join(",", cells.ToArray()));
+            csv.AppendLine(CsvLine(names.ToArray()));
             foreach (DataRow row in table.Rows)
             {
-                cells.Clear();
-                foreach (object value in row.ItemArray)
-                {
-                    cells.Add(CsvCell(Convert.ToString(value)));
-                }
-                csv.AppendLine(string.Join(",", cells.ToArray()));
+                csv.AppendLine(CsvLine(row.ItemArray));
             }
             File.WriteAllText(sfd.FileName, csv.ToString(), new UTF8Encoding(true));
             MessageBox.Show("导出成功！");
         }
 
-        private static string CsvCell(string text)
+        private static string CsvLine(object[] values)
         {
-            return "\"" + text.Replace("\"", "\"\"") + "\"";
+            List<string> cells = new List<string>();
+            foreach (object value in values)
+            {
+                cells.Add("\"" + Convert.ToString(value).Replace("\"", "\"\"") + "\"");
+            }
+            return string.Join(",", cells.ToArray());
         }
         #endregion
     }

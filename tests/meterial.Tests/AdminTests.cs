@@ -36,19 +36,14 @@ public class AdminTests : IDisposable
         Ui.Call(form, "btSearch_Click");
     }
 
-    private string[] Listed()
-    {
-        return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
-    }
-
     [Fact]
     public void TypingIntoTheNewRowAddsAPersonOnYes()
     {
-        Assert.Equal(new[] { "共计" }, Listed());
+        Assert.Equal(new[] { "共计" }, Ui.Listed(grid, 1));
         Ui.Run(() => Ui.Edit(grid, grid.Rows.Count - 1, 1, "王五"), Ui.Yes);
         Assert.Equal("是否添加该条记录？", Ui.Shown.Last());
         Assert.Equal("王五", People().Rows[0]["USERNAME"]);
-        Assert.Equal(new[] { "王五", "共计" }, Listed());
+        Assert.Equal(new[] { "王五", "共计" }, Ui.Listed(grid, 1));
     }
 
     [Fact]
@@ -74,7 +69,7 @@ public class AdminTests : IDisposable
         Ui.Run(() => Ui.Click(form, "personnelGridview_CellContentClick", 1, 6));
         Ui.Run(() => Ui.Click(form, "personnelGridview_CellContentClick", 0, 6), Ui.Yes);
         Assert.Equal(0, People().Rows.Count);
-        Assert.Equal(new[] { "共计" }, Listed());
+        Assert.Equal(new[] { "共计" }, Ui.Listed(grid, 1));
     }
 
     [Fact]
@@ -89,19 +84,19 @@ public class AdminTests : IDisposable
 
         Ui.Get<ComboBox>(form, "cmblDepartment").SelectedItem = "财务部";
         Ui.Call(form, "btSearch_Click");
-        Assert.Equal(new[] { "李四", "张三", "共计" }, Listed());
+        Assert.Equal(new[] { "李四", "张三", "共计" }, Ui.Listed(grid, 1));
         Ui.Get<TextBox>(form, "txPersonnel").Text = "wang";
         Ui.Call(form, "btSearch_Click");
-        Assert.Equal(new[] { "张三", "共计" }, Listed());
+        Assert.Equal(new[] { "张三", "共计" }, Ui.Listed(grid, 1));
         Ui.Get<ComboBox>(form, "cmblDepartment").SelectedItem = "请选择";
         Ui.Call(form, "btSearch_Click");
-        Assert.Equal(new[] { "王五", "张三", "共计" }, Listed());
+        Assert.Equal(new[] { "王五", "张三", "共计" }, Ui.Listed(grid, 1));
         Ui.Get<TextBox>(form, "txName").Text = "王五";
         Ui.Call(form, "btSearch_Click");
-        Assert.Equal(new[] { "王五", "共计" }, Listed());
+        Assert.Equal(new[] { "王五", "共计" }, Ui.Listed(grid, 1));
         Ui.Get<TextBox>(form, "txPersonnel").Text = "";
         Ui.Call(form, "btSearch_Click");
-        Assert.Equal(new[] { "王五", "共计" }, Listed());
+        Assert.Equal(new[] { "王五", "共计" }, Ui.Listed(grid, 1));
     }
 
     [Fact]

@@ -38,18 +38,13 @@ public class CoinTests : IDisposable
         return MeterialFunction.dbObject.ExecuteQuery("SELECT * FROM COIN ORDER BY ID", "COIN").Tables["COIN"];
     }
 
-    private string[] Listed(int column)
-    {
-        return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
-    }
-
     [Fact]
     public void AddListsTheRecordAndUpdatesTheBalanceAndRefusesABadAmountOrNoCategory()
     {
         Add("12.50", true, "办公费用");
         Assert.Equal("添加成功！", Ui.Shown.Last());
         Add("3", false, "拨款");
-        Assert.Equal(new[] { "划入", "支出", "结余" }, Listed(0));
+        Assert.Equal(new[] { "划入", "支出", "结余" }, Ui.Listed(grid, 0));
         Assert.Equal(9.5, grid.Rows[2].Cells[1].Value);
         Assert.Equal("0", grid.Rows[2].Cells["id"].Value.ToString());
         Assert.Equal("办公费用", Records().Rows[0]["CLASS"]);
@@ -79,28 +74,28 @@ public class CoinTests : IDisposable
         year.SelectedValue = "2013";
         month.SelectedValue = "2";
         Ui.Call(form, "btFindOk_Click");
-        Assert.Equal(new[] { "2", "0" }, Listed(7));
+        Assert.Equal(new[] { "2", "0" }, Ui.Listed(grid, 7));
         year.SelectedValue = "2012";
         Ui.Call(form, "btFindOk_Click");
-        Assert.Equal(new[] { "1", "0" }, Listed(7));
+        Assert.Equal(new[] { "1", "0" }, Ui.Listed(grid, 7));
         year.SelectedValue = "2013";
         month.SelectedValue = "3";
         day.SelectedValue = "1";
         Ui.Call(form, "btFindOk_Click");
-        Assert.Equal(new[] { "3", "0" }, Listed(7));
+        Assert.Equal(new[] { "3", "0" }, Ui.Listed(grid, 7));
         month.SelectedValue = "0";
         Ui.Call(form, "btFindOk_Click");
-        Assert.Equal(new[] { "2", "3", "0" }, Listed(7));
+        Assert.Equal(new[] { "2", "3", "0" }, Ui.Listed(grid, 7));
 
         year.SelectedValue = "0";
         Ui.Get<ComboBox>(form, "cmblFindClass").SelectedItem = "拨款";
         Ui.Call(form, "btFindOk_Click");
-        Assert.Equal(new[] { "3", "4", "0" }, Listed(7));
+        Assert.Equal(new[] { "3", "4", "0" }, Ui.Listed(grid, 7));
         Assert.Equal(12.0, grid.Rows[2].Cells[1].Value);
         Ui.Get<ComboBox>(form, "cmblFindClass").SelectedItem = "请选择";
         Ui.Get<RadioButton>(form, "rdFindOut").Checked = true;
         Ui.Call(form, "btFindOk_Click");
-        Assert.Equal(new[] { "2", "0" }, Listed(7));
+        Assert.Equal(new[] { "2", "0" }, Ui.Listed(grid, 7));
     }
 
     [Fact]
@@ -128,7 +123,7 @@ public class CoinTests : IDisposable
         Assert.Equal(1, Records().Rows.Count);
         Ui.Run(() => Ui.Click(form, "dgdCoinView_CellContentClick", 0, 8), Ui.Yes);
         Assert.Equal(0, Records().Rows.Count);
-        Assert.Equal(new[] { "结余" }, Listed(0));
+        Assert.Equal(new[] { "结余" }, Ui.Listed(grid, 0));
     }
 
     [Fact]

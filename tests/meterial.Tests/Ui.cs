@@ -156,6 +156,12 @@ public static class Ui
         form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e ?? EventArgs.Empty });
     }
 
+    /// <summary>One column's texts down the grid's saved and statistics rows.</summary>
+    public static string[] Listed(DataGridView grid, int column)
+    {
+        return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+    }
+
     /// <summary>Types text into a grid cell and leaves it, as a user edit does.</summary>
     public static void Edit(DataGridView grid, int row, int column, string text)
     {

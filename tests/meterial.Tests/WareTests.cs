@@ -36,11 +36,6 @@ public class WareTests : IDisposable
         Ui.Call(form, "btSearch_Click");
     }
 
-    private string[] Listed()
-    {
-        return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
-    }
-
     [Fact]
     public void TypingIntoTheNewRowAddsARecordOnYes()
     {
@@ -50,7 +45,7 @@ public class WareTests : IDisposable
         Ui.Run(() => Ui.Edit(grid, newRow, 1, "钢笔"), Ui.Yes);
         Assert.Equal("是否添加该条记录？", Ui.Shown.Last());
         Assert.Equal("钢笔", Records().Rows[0]["WARENAME"]);
-        Assert.Equal(new[] { "钢笔", "" }, Listed());
+        Assert.Equal(new[] { "钢笔", "" }, Ui.Listed(grid, 1));
     }
 
     [Fact]
@@ -75,7 +70,7 @@ public class WareTests : IDisposable
         grid.CancelEdit();
         Ui.Run(() => Ui.Edit(grid, 1, 1, "合计行"));
         Assert.Equal(1, Records().Rows.Count);
-        Assert.Equal(new[] { "钢笔", "" }, Listed());
+        Assert.Equal(new[] { "钢笔", "" }, Ui.Listed(grid, 1));
     }
 
     [Fact]
@@ -85,7 +80,7 @@ public class WareTests : IDisposable
         Ui.Run(() => Ui.Click(form, "wareGridView_CellContentClick", 1, 10));
         Ui.Run(() => Ui.Click(form, "wareGridView_CellContentClick", 0, 10), Ui.Yes);
         Assert.Equal(0, Records().Rows.Count);
-        Assert.Equal(new[] { "" }, Listed());
+        Assert.Equal(new[] { "" }, Ui.Listed(grid, 1));
     }
 
     [Fact]
@@ -100,34 +95,33 @@ public class WareTests : IDisposable
         ware search = new ware();
         search.Show();
         DataGridView list = Ui.Get<DataGridView>(search, "wareGridView");
-        Func<string[]> listed = () => list.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
 
         Ui.Get<ComboBox>(search, "cmblDepartment").SelectedItem = "办公室";
         Ui.Call(search, "btSearch_Click");
-        Assert.Equal(new[] { "钢笔", "打印机", "" }, listed());
+        Assert.Equal(new[] { "钢笔", "打印机", "" }, Ui.Listed(list, 1));
         Assert.Equal(5L, list.Rows[2].Cells[2].Value);
         Ui.Get<ComboBox>(search, "cmblClass").SelectedItem = "电器";
         Ui.Call(search, "btSearch_Click");
-        Assert.Equal(new[] { "打印机", "" }, listed());
+        Assert.Equal(new[] { "打印机", "" }, Ui.Listed(list, 1));
         Ui.Get<ComboBox>(search, "cmblDepartment").SelectedItem = "请选择";
         Ui.Get<ComboBox>(search, "cmblState").SelectedItem = "库存";
         Ui.Call(search, "btSearch_Click");
-        Assert.Equal(new[] { "电脑", "" }, listed());
+        Assert.Equal(new[] { "电脑", "" }, Ui.Listed(list, 1));
 
         Ui.Get<ComboBox>(search, "cmblClass").SelectedItem = "请选择";
         Ui.Get<ComboBox>(search, "cmblState").SelectedItem = "请选择";
         Ui.Get<ComboBox>(search, "cmblYear").SelectedValue = "2013";
         Ui.Get<ComboBox>(search, "cmblMonth").SelectedValue = "2";
         Ui.Call(search, "btSearch_Click");
-        Assert.Equal(new[] { "钢笔", "" }, listed());
+        Assert.Equal(new[] { "钢笔", "" }, Ui.Listed(list, 1));
         Ui.Get<ComboBox>(search, "cmblYear").SelectedValue = "2012";
         Ui.Call(search, "btSearch_Click");
-        Assert.Equal(new[] { "打印机", "" }, listed());
+        Assert.Equal(new[] { "打印机", "" }, Ui.Listed(list, 1));
         Ui.Get<ComboBox>(search, "cmblYear").SelectedValue = "2013";
         Ui.Get<ComboBox>(search, "cmblMonth").SelectedValue = "3";
         Ui.Get<ComboBox>(search, "cmblDay").SelectedValue = "1";
         Ui.Call(search, "btSearch_Click");
-        Assert.Equal(new[] { "电脑", "" }, listed());
+        Assert.Equal(new[] { "电脑", "" }, Ui.Listed(list, 1));
         search.Dispose();
     }
 
