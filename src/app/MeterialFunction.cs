@@ -193,6 +193,7 @@ namespace meterial.app
                 }
             }
             AddTotal(dt, "DEPARTMENT", "合计", "NUM", total);
+            dt.Rows.Add(dt.NewRow());
             ShowGrid(grid, dt,
                 Column(new WareGridviewTextboxComboxColumn(), "DEPARTMENT", "所属部门"),
                 TextColumn("WARENAME", "物品名称"),
@@ -216,6 +217,7 @@ namespace meterial.app
         {
             DataTable dt = Query("SELECT ID AS id,USERNAME,PERSONNEL,DEPARTMENT,REASON,DATEANDTIME FROM PERSONNEL WHERE 1=1 " + where);
             AddTotal(dt, "USERNAME", "共计", "PERSONNEL", dt.Rows.Count + " 人");
+            dt.Rows.Add(dt.NewRow());
             ShowGrid(grid, dt,
                 TextColumn("id", "编号"),
                 TextColumn("USERNAME", "姓名"),
@@ -249,11 +251,9 @@ namespace meterial.app
                 grid.BeginInvoke(new MethodInvoker(delegate { ShowGrid(grid, table, columns); }));
                 return;
             }
-            // An unsaved new row of the old list is dropped while that list is still shown.
-            if (grid.DataSource != null)
-            {
-                grid.BindingContext[grid.DataSource].CancelCurrentEdit();
-            }
+            // The lists' new row is their table's last row, with an empty id: under Mono the grid's
+            // own new row goes astray from one binding to the next.
+            grid.AllowUserToAddRows = false;
             grid.DataSource = null;
             grid.AutoGenerateColumns = false;
             grid.Columns.Clear();

@@ -37,13 +37,16 @@ public class AdminTests : IDisposable
     }
 
     [Fact]
-    public void TypingIntoTheNewRowAddsAPersonOnYes()
+    public void TypingIntoTheBottomRowAddsAPersonOnYesEachTimeWithTheTotalAbove()
     {
-        Assert.Equal(new[] { "共计" }, Ui.Listed(grid, 1));
-        Ui.Run(() => Ui.Edit(grid, grid.Rows.Count - 1, 1, "王五"), Ui.Yes);
-        Assert.Equal("是否添加该条记录？", Ui.Shown.Last());
-        Assert.Equal("王五", People().Rows[0]["USERNAME"]);
-        Assert.Equal(new[] { "王五", "共计" }, Ui.Listed(grid, 1));
+        string[] names = { "王五", "李四" };
+        for (int added = 1; added <= names.Length; added++)
+        {
+            Ui.Run(() => Ui.Edit(grid, grid.Rows.Count - 1, 1, names[added - 1]), Ui.Yes);
+            Assert.Equal("是否添加该条记录？", Ui.Shown.Last());
+            Assert.Equal(names.Take(added), People().Rows.Cast<DataRow>().Select(r => r["USERNAME"]));
+            Assert.Equal(names.Take(added).Concat(new[] { "共计", "" }), grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
+        }
     }
 
     [Fact]

@@ -159,7 +159,7 @@ public static class Ui
     /// <summary>One column's texts down the grid's saved and statistics rows.</summary>
     public static string[] Listed(DataGridView grid, int column)
     {
-        return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        return grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["id"].Value) != "").Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
     }
 
     /// <summary>Types text into a grid cell and leaves it, as a user edit does.</summary>

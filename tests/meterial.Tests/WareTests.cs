@@ -37,15 +37,17 @@ public class WareTests : IDisposable
     }
 
     [Fact]
-    public void TypingIntoTheNewRowAddsARecordOnYes()
+    public void TypingIntoTheBottomRowAddsARecordOnYesEachTimeWithTheTotalAbove()
     {
-        int newRow = grid.Rows.Count - 1;
-        Assert.True(grid.Rows[newRow].IsNewRow);
-        Assert.Equal("0", grid.Rows[newRow - 1].Cells["id"].Value.ToString());
-        Ui.Run(() => Ui.Edit(grid, newRow, 1, "钢笔"), Ui.Yes);
-        Assert.Equal("是否添加该条记录？", Ui.Shown.Last());
-        Assert.Equal("钢笔", Records().Rows[0]["WARENAME"]);
-        Assert.Equal(new[] { "钢笔", "" }, Ui.Listed(grid, 1));
+        string[] names = { "钢笔", "台灯" };
+        for (int added = 1; added <= names.Length; added++)
+        {
+            Ui.Run(() => Ui.Edit(grid, grid.Rows.Count - 1, 1, names[added - 1]), Ui.Yes);
+            Assert.Equal("是否添加该条记录？", Ui.Shown.Last());
+            Assert.Equal(names.Take(added), Records().Rows.Cast<DataRow>().Select(r => r["WARENAME"]));
+            Assert.Equal(names.Take(added).Concat(new[] { "", "" }), grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
+            Assert.Equal("合计", grid.Rows[added].Cells[0].Value);
+        }
     }
 
     [Fact]
