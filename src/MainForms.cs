@@ -49,22 +49,24 @@ namespace meterial
         /// <returns>Void</returns>
         protected void ShowChildForm(string formName)
         {
-            // Matches open children by full type name, so formName must be namespace-qualified,
-            // e.g. "meterial.coin.coin".
+            // This window is no MDI container, so its children open as top-level windows (their
+            // MdiParent stays null) and are matched among the program's open windows by full type
+            // name, so formName must be namespace-qualified, e.g. "meterial.coin.coin". Mono keeps a
+            // child that closed itself during Load (a cancelled admin login) in that list, disposed.
             int i = 0;
-            for (i = 0; i < this.MdiChildren.Length; i++)
+            for (i = 0; i < Application.OpenForms.Count; i++)
             {
-                if (MdiChildren[i].GetType().ToString().Equals(formName))
+                if (!Application.OpenForms[i].IsDisposed && Application.OpenForms[i].GetType().ToString().Equals(formName))
                 {
-                    if (MdiChildren[i].WindowState == FormWindowState.Minimized)
-                        MdiChildren[i].WindowState = FormWindowState.Normal;
-                    MdiChildren[i].Activate();
+                    if (Application.OpenForms[i].WindowState == FormWindowState.Minimized)
+                        Application.OpenForms[i].WindowState = FormWindowState.Normal;
+                    Application.OpenForms[i].Activate();
                     break;
                 }
             }
             // break leaves i below the count, so i equals the count only when no open child
             // matched.
-            if (i == this.MdiChildren.Length)
+            if (i == Application.OpenForms.Count)
             {
                 // Callers are in this class, so the calling assembly is this program's. formName
                 // must name a Form in it, or CreateInstance returns null and the next line throws.

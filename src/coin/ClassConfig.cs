@@ -84,7 +84,7 @@ namespace meterial.coin
                     return;
 
                 //统计行处理
-                if (classid == "共计")
+                if (classid == "共计" && e.ColumnIndex == 2)
                 {
                     MessageBox.Show("注意：统计行无法删除！");
                     return;

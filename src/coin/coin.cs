@@ -340,8 +340,9 @@ namespace meterial.coin
             }
             catch(Exception error)
             {
-                // Export errors are only written to the log; no message is shown.
+                // Export errors are written to the log and reported to the user.
                 MeterialFunction.WriteLogtxt("",error.Message);
+                MessageBox.Show("导出失败！");
             }
         }
         #endregion

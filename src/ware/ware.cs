@@ -341,6 +341,7 @@ namespace meterial.ware
             catch (Exception ex)
             {
                MeterialFunction.WriteLogtxt("", ex.Message);
+               MessageBox.Show("导出失败！");
             }
         }
         #endregion
