@@ -120,7 +120,7 @@ namespace meterial
                 if (loginForm.ShowDialog() == DialogResult.OK)
                 {
                     // Any reply other than "OK" counts as a rejection.
-                    if (MeterialFunction.LogionCheck(user.UserName, user.Password, user.UserID) != "OK")
+                    if (MeterialFunction.LoginCheck(user.UserName, user.Password, user.UserID) != "OK")
                     {
                         result = false;
                         continue;

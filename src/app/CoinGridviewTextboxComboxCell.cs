@@ -40,9 +40,9 @@ namespace meterial.app
 
             {
 
-                string[] wareValueType = { "计划", "已执行" };
+                string[] stateType = { "计划", "已执行" };
 
-                comboxControl.DataSource = wareValueType;
+                comboxControl.DataSource = stateType;
 
             }
 
@@ -50,9 +50,9 @@ namespace meterial.app
 
             {
 
-                string[] wareStoreType = { "支出", "划入" };
+                string[] inoutType = { "支出", "划入" };
 
-                comboxControl.DataSource = wareStoreType;
+                comboxControl.DataSource = inoutType;
 
             }
 

@@ -26,7 +26,7 @@ namespace meterial.app
         /// <summary>
         /// 登录验证，通过时返回 "OK"，否则返回原因
         /// </summary>
-        public static string LogionCheck(string name, string password, string id)
+        public static string LoginCheck(string name, string password, string id)
         {
             DataTable dt = dbObject.ExecuteQuery("SELECT PASSWORD FROM USERS WHERE USERID=? AND USERNAME=?", "USERS", id, name).Tables["USERS"];
             if (dt.Rows.Count == 0)
@@ -131,7 +131,7 @@ namespace meterial.app
         /// <summary>
         /// 类别管理列表：编号、名称(可编辑)、删除，末行为统计行 "共计"
         /// </summary>
-        public static void ClassGrdiviewLoad(DataGridView grid, string type)
+        public static void ClassGridviewLoad(DataGridView grid, string type)
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("id");
@@ -338,7 +338,7 @@ namespace meterial.app
         /// <summary>
         /// 数据格式验证
         /// </summary>
-        public static bool ChenkData(string value, string pattern)
+        public static bool CheckData(string value, string pattern)
         {
             return Regex.IsMatch(value, pattern);
         }

@@ -32,14 +32,14 @@ namespace meterial.app
 
             if (this.ColumnIndex == 6)
             {
-                string[] ss ={ "库存", "转移" };
-                ctl.DataSource = ss;
+                string[] stateType ={ "库存", "转移" };
+                ctl.DataSource = stateType;
             }
 
             if (this.ColumnIndex == 4)
             {
-                string[] se ={ "0", "1" };
-                ctl.DataSource = se;
+                string[] markType ={ "0", "1" };
+                ctl.DataSource = markType;
             }
           
             try

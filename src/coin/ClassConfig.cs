@@ -31,7 +31,7 @@ namespace meterial.coin
             {
                 this.Text = "部门设置管理";
             }
-            MeterialFunction.ClassGrdiviewLoad(this.gridviewClassConfig, this.classType);
+            MeterialFunction.ClassGridviewLoad(this.gridviewClassConfig, this.classType);
         }
 
 
@@ -61,7 +61,7 @@ namespace meterial.coin
                     }
                     else //加载初始化
                     {
-                        MeterialFunction.ClassGrdiviewLoad(this.gridviewClassConfig, this.classType);
+                        MeterialFunction.ClassGridviewLoad(this.gridviewClassConfig, this.classType);
                     }
 
                 }
@@ -97,7 +97,7 @@ namespace meterial.coin
                     {
                         if (MeterialFunction.DelFromXml(classid, classType))
                         {
-                            MeterialFunction.ClassGrdiviewLoad(this.gridviewClassConfig, this.classType);
+                            MeterialFunction.ClassGridviewLoad(this.gridviewClassConfig, this.classType);
                         }
                     }
                 }

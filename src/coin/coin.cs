@@ -46,7 +46,7 @@ namespace meterial.coin
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.RadioButton rdAll;
         /// <summary>
-        /// Holds the condition suffix built by returnSeachSql; an empty string means no filter. It
+        /// Holds the condition suffix built by returnSearchSql; an empty string means no filter. It
         /// is reused on every reload so adds and deletes keep the last search.
         /// </summary>
         private string sql ="";
@@ -89,7 +89,7 @@ namespace meterial.coin
         {
             // Accepts an optional minus sign, digits and an optional fraction. "12." and ".5" are
             // rejected, and the box is reset to "0.00".
-            if(!MeterialFunction.ChenkData(this.txNum.Text.ToString(),"^(-?\\d+)(\\.\\d+)?$"))
+            if(!MeterialFunction.CheckData(this.txNum.Text,"^(-?\\d+)(\\.\\d+)?$"))
             {
                 MessageBox.Show("请输入正确的货币值！");
                 this.txNum.Text="0.00";
@@ -136,13 +136,12 @@ namespace meterial.coin
         {
             if(this.txClass.Text.Trim() !="")
             {
-                string ookName;
-                ookName =MeterialFunction.InsertXml(this.txClass.Text,"coin");
+                string result =MeterialFunction.InsertXml(this.txClass.Text,"coin");
                 // InsertXml returns "OK" on success. Any other text is treated as the error
                 // message to display.
-                if(ookName !="OK")
+                if(result !="OK")
                 {
-                    MessageBox.Show(ookName);
+                    MessageBox.Show(result);
                 }
                 else
                 {
@@ -226,14 +225,14 @@ namespace meterial.coin
             try
             {
                 if(e.RowIndex<0)return;
-                string idIx=dgdCoinView.Rows[e.RowIndex].Cells["id"].Value.ToString();
+                string id=dgdCoinView.Rows[e.RowIndex].Cells["id"].Value.ToString();
                 // A row whose id is "0" is the statistics row. It has no record behind it, so
                 // edits to it are refused.
-                if(idIx !="0")
+                if(id !="0")
                 {
                     // The grid column's Name is used as the field name, so every editable column
                     // must be named after a COIN field.
-                    sql = "UPDATE COIN SET "+ dgdCoinView.Columns[e.ColumnIndex].Name +" = '"+ EscapeSql(dgdCoinView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)+"'  WHERE ID="+idIx;
+                    sql = "UPDATE COIN SET "+ dgdCoinView.Columns[e.ColumnIndex].Name +" = '"+ EscapeSql(dgdCoinView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)+"'  WHERE ID="+id;
                     if(MeterialFunction.dbObject.ExecuteNonQuery(sql))
                     {
                         return;
@@ -275,8 +274,8 @@ namespace meterial.coin
             try
             {
                 if(e.RowIndex<0)return;
-                string idIx=dgdCoinView.Rows[e.RowIndex].Cells["id"].Value.ToString();
-                if(idIx=="0")
+                string id=dgdCoinView.Rows[e.RowIndex].Cells["id"].Value.ToString();
+                if(id=="0")
                 {
                     return;
                 }
@@ -286,7 +285,7 @@ namespace meterial.coin
                 {
                     if(MessageBox.Show("确定要删除该行记录？","提示",MessageBoxButtons.YesNo,MessageBoxIcon.Hand)==System.Windows.Forms.DialogResult.Yes)
                     {
-                        sql="DELETE FROM COIN WHERE ID="+idIx;
+                        sql="DELETE FROM COIN WHERE ID="+id;
                         if(MeterialFunction.dbObject.ExecuteNonQuery(sql))
                         {
                             MeterialFunction.CoinGridviewLoad(this.sql,this.dgdCoinView);
@@ -307,7 +306,7 @@ namespace meterial.coin
         /// </summary>
         private void btFindOk_Click(object sender, System.EventArgs e)
         {
-             sql=returnSeachSql();
+             sql=returnSearchSql();
              MeterialFunction.CoinGridviewLoad(this.sql,this.dgdCoinView);
         }
         #endregion
@@ -322,7 +321,7 @@ namespace meterial.coin
             {
                 // "WHERE 1=1" lets every condition start with " AND". With no conditions, all rows
                 // are exported.
-                string sql="SELECT * FROM COIN WHERE 1=1"+returnSeachSql();
+                string sql="SELECT * FROM COIN WHERE 1=1"+returnSearchSql();
                 DataSet ds1=MeterialFunction.dbObject.ExecuteQuery(sql,"excelTable");
                 DataTable dt = ds1.Tables["excelTable"]; 
 
@@ -352,7 +351,7 @@ namespace meterial.coin
         /// 返回搜索sql语句from后的条件
         /// </summary>
         /// <returns></returns>
-        private string returnSeachSql()
+        private string returnSearchSql()
         {
             string search="";
             string year,month,day;

@@ -44,12 +44,12 @@ namespace meterial.config
 
         /// <summary>
         /// Allows up to three tries with the same dialog. Only the row with USERID "0" can pass,
-        /// and only when LogionCheck returns "OK". Cancelling stops at once and returns false, and
+        /// and only when LoginCheck returns "OK". Cancelling stops at once and returns false, and
         /// three failed tries also return false.
         /// </summary>
         protected bool ShowLogin()
         {
-            bool mak = true;
+            bool result = true;
             DataTable dt = new DataTable();
             dt.Columns.Add("USERID");
             dt.Columns.Add("USERNAME");
@@ -64,25 +64,25 @@ namespace meterial.config
                     // against the database.
                     if (user.UserID != "0")
                     {
-                        mak = false;
+                        result = false;
                     }
-                    else if (MeterialFunction.LogionCheck(user.UserName, user.Password, user.UserID) != "OK")
+                    else if (MeterialFunction.LoginCheck(user.UserName, user.Password, user.UserID) != "OK")
                     {
-                        mak = false;
+                        result = false;
                     }
                     else
                     {
-                        mak = true;
+                        result = true;
                         break;
                     }
                 }
                 else
                 {
-                    mak = false;
+                    result = false;
                     break;
                 }
             }
-            return mak;
+            return result;
         }
 
         private void btCoinClass_Click(object sender, EventArgs e)
@@ -136,25 +136,25 @@ namespace meterial.config
 
         private void btSearch_Click(object sender, EventArgs e)
         {
-            string myStr = "";
+            string search = "";
             // "请选择" is the placeholder entry and means no department filter. Quotes in values are
             // doubled before going into the filter.
             if (cmblDepartment.SelectedValue.ToString() != "请选择")
             {
-                myStr += " AND DEPARTMENT='" + cmblDepartment.SelectedValue.ToString().Replace("'", "''") + "'";
+                search += " AND DEPARTMENT='" + cmblDepartment.SelectedValue.ToString().Replace("'", "''") + "'";
             }
 
             if (txName.Text.Trim() != "")
             {
-                myStr += "AND USERNAME ='" + txName.Text.ToString().Replace("'", "''") + "'";
+                search += "AND USERNAME ='" + txName.Text.Replace("'", "''") + "'";
             }
 
             if (txPersonnel.Text.Trim() != "")
             {
-                myStr += "AND PERSONNEL ='" + txPersonnel.Text.ToString().Replace("'", "''") + "'";
+                search += "AND PERSONNEL ='" + txPersonnel.Text.Replace("'", "''") + "'";
             }
    
-            sql = myStr;
+            sql = search;
             MeterialFunction.PersonnelGridviewLoad(sql, personnelGridview);
         }
 
@@ -182,10 +182,10 @@ namespace meterial.config
         {
             try
             {
-                string newValues = personnelGridview.Rows[e.RowIndex].Cells["id"].Value.ToString();
+                string id = personnelGridview.Rows[e.RowIndex].Cells["id"].Value.ToString();
                 // The row with id "0" is not editable; the grid is reloaded, which discards the
                 // edit.
-                if (newValues == "0")
+                if (id == "0")
                 {
                     MeterialFunction.PersonnelGridviewLoad(sql, personnelGridview);
                     return;
@@ -193,11 +193,11 @@ namespace meterial.config
 
                 string cellValue = Convert.ToString(personnelGridview.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).Replace("'", "''");
                 string newSql = "";
-                if (newValues != "")//更新纪录
+                if (id != "")//更新纪录
                 {
                     // The grid column Name is used as the database column, so the two must match.
-                    newSql = "UPDATE PERSONNEL SET [" + personnelGridview.Columns[e.ColumnIndex].Name.ToString() +
-                        "] = '" + cellValue + "'  WHERE ID=" + newValues;
+                    newSql = "UPDATE PERSONNEL SET [" + personnelGridview.Columns[e.ColumnIndex].Name +
+                        "] = '" + cellValue + "'  WHERE ID=" + id;
                     if (MeterialFunction.dbObject.ExecuteNonQuery(newSql))
                     {
                         // A successful update does not reload the grid.
@@ -208,7 +208,7 @@ namespace meterial.config
                 {
                     // A row with an empty id is new; it is inserted with only the edited column
                     // and then reloaded so it gets its id.
-                    newSql = "INSERT INTO PERSONNEL([" + personnelGridview.Columns[e.ColumnIndex].Name.ToString() +
+                    newSql = "INSERT INTO PERSONNEL([" + personnelGridview.Columns[e.ColumnIndex].Name +
                         "])VALUES('" + cellValue + "')";
                     if (MessageBox.Show("是否添加该条记录？", "添加提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -257,13 +257,13 @@ namespace meterial.config
                 // are never deleted.
                 if (e.ColumnIndex == 6)
                 {
-                    string num = personnelGridview.Rows[e.RowIndex].Cells["id"].Value.ToString();
-                    if (num != "" && num != "0")
+                    string id = personnelGridview.Rows[e.RowIndex].Cells["id"].Value.ToString();
+                    if (id != "" && id != "0")
                     {
-                        string updateSql = "DELETE FROM PERSONNEL WHERE ID=" + num;
+                        string deleteSql = "DELETE FROM PERSONNEL WHERE ID=" + id;
                         if (MessageBox.Show("确定要删除该行记录？", "修改提示", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                         {
-                            if (MeterialFunction.dbObject.ExecuteNonQuery(updateSql))
+                            if (MeterialFunction.dbObject.ExecuteNonQuery(deleteSql))
                             {
                                 MeterialFunction.PersonnelGridviewLoad(sql, personnelGridview);
                                 return;

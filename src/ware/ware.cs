@@ -203,32 +203,32 @@ namespace meterial.ware
         private void btSearch_Click(object sender, EventArgs e)
         {
             
-            sql = returnSeachSql();
+            sql = returnSearchSql();
             MeterialFunction.WareGridviewLoad(sql, this.wareGridView);
             
         }
 
 
 
-        private string returnSeachSql()
+        private string returnSearchSql()
         {
-            string seachsql = "";
+            string searchSql = "";
             if (this.cmblClass.SelectedValue.ToString() != "请选择")
             {
-                seachsql += " AND CLASS='" + this.cmblClass.SelectedValue.ToString().Replace("'", "''") + "'";
+                searchSql += " AND CLASS='" + this.cmblClass.SelectedValue.ToString().Replace("'", "''") + "'";
 
             }
             if (this.cmblDepartment.SelectedValue.ToString() != "请选择")
             {
-                seachsql += " AND DEPARTMENT='" + this.cmblDepartment.SelectedValue.ToString().Replace("'", "''") + "'";
+                searchSql += " AND DEPARTMENT='" + this.cmblDepartment.SelectedValue.ToString().Replace("'", "''") + "'";
             }
             if (this.cmblState.SelectedValue.ToString() != "请选择")
             {
-                seachsql += " AND state='" + this.cmblState.SelectedValue.ToString().Replace("'", "''") + "'";
+                searchSql += " AND state='" + this.cmblState.SelectedValue.ToString().Replace("'", "''") + "'";
             }
-            string year, month, day, snormal, bnormal;
-            snormal = "";
-            bnormal = "";
+            string year, month, day, timeBegin, timeEnd;
+            timeBegin = "";
+            timeEnd = "";
             if (this.cmblYear.Enabled && this.cmblYear.SelectedValue.ToString() != "0")
             {
                 year = this.cmblYear.SelectedValue.ToString();
@@ -238,30 +238,30 @@ namespace meterial.ware
                     if (this.cmblDay.Enabled && this.cmblDay.SelectedValue.ToString() != "0")
                     {
                         day = this.cmblDay.SelectedValue.ToString();
-                        snormal = year + '-' + month + '-' + day;
-                        bnormal = year + '-' + month + '-' + day;
+                        timeBegin = year + '-' + month + '-' + day;
+                        timeEnd = year + '-' + month + '-' + day;
 
                     }
                     else
                     {
-                        snormal = year + '-' + month + '-' + "01";
+                        timeBegin = year + '-' + month + '-' + "01";
                         if (Convert.ToInt32(month) < 10)
                         {
                             month = "0" + month;
                         }
-                        bnormal = year + '-' + month + '-' + NewDateClass.monthDayNum(year + month + "01");
+                        timeEnd = year + '-' + month + '-' + NewDateClass.monthDayNum(year + month + "01");
                     }
 
                 }
                 else
                 {
-                    snormal = year + '-' + "01" + '-' + "01";
-                    bnormal = year + '-' + "12" + '-' + "31";
+                    timeBegin = year + '-' + "01" + '-' + "01";
+                    timeEnd = year + '-' + "12" + '-' + "31";
                 }
 
-                seachsql += " AND DATEDIFF('D',DATEANDTIME,#" + snormal + "#)<= 0 AND DATEDIFF('D',DATEANDTIME,#" + bnormal + "#) >= 0 ";
+                searchSql += " AND DATEDIFF('D',DATEANDTIME,#" + timeBegin + "#)<= 0 AND DATEDIFF('D',DATEANDTIME,#" + timeEnd + "#) >= 0 ";
             }//enddate
-            return seachsql;
+            return searchSql;
         }
 
 
@@ -322,8 +322,8 @@ namespace meterial.ware
         {
             try
             {
-                string serash = "SELECT * FROM WARE WHERE 1=1" + returnSeachSql();
-                System.Data.DataSet ds =MeterialFunction.dbObject.ExecuteQuery(serash, "excelTable");
+                string excelSql = "SELECT * FROM WARE WHERE 1=1" + returnSearchSql();
+                System.Data.DataSet ds =MeterialFunction.dbObject.ExecuteQuery(excelSql, "excelTable");
                 System.Data.DataTable dt = ds.Tables["excelTable"];
                 dt.Columns["ID"].ColumnName = "系统编号";
                 dt.Columns["NUM"].ColumnName = "数量";
