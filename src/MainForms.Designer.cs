@@ -8,7 +8,7 @@ namespace meterial
         private System.Windows.Forms.Button btCoin;
         private System.Windows.Forms.Button btWare;
         private System.Windows.Forms.Button btConfig;
-        private System.Windows.Forms.Button btUpdate;
+        private System.Windows.Forms.Button btDataBak;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuOption;
         private System.Windows.Forms.ToolStripMenuItem menuAbout;
@@ -16,7 +16,7 @@ namespace meterial
         private System.Windows.Forms.ToolStripMenuItem menuWareCofig;
         private System.Windows.Forms.ToolStripMenuItem menuCoinCofig;
         private System.Windows.Forms.ToolStripMenuItem menuSystemCofig;
-        private System.Windows.Forms.ToolStripMenuItem menuDateBak;
+        private System.Windows.Forms.ToolStripMenuItem menuDataBak;
         private System.Windows.Forms.ToolStripMenuItem menuVesion;
         private System.Windows.Forms.ToolStripMenuItem menuAboutUs;
         private System.Windows.Forms.ToolStripMenuItem menuOwner;
@@ -46,14 +46,14 @@ namespace meterial
             this.btCoin = new System.Windows.Forms.Button();
             this.btWare = new System.Windows.Forms.Button();
             this.btConfig = new System.Windows.Forms.Button();
-            this.btUpdate = new System.Windows.Forms.Button();
+            this.btDataBak = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuOption = new System.Windows.Forms.ToolStripMenuItem();
             this.menuDepartmentCofig = new System.Windows.Forms.ToolStripMenuItem();
             this.menuWareCofig = new System.Windows.Forms.ToolStripMenuItem();
             this.menuCoinCofig = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSystemCofig = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuDateBak = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataBak = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.menuVesion = new System.Windows.Forms.ToolStripMenuItem();
             this.menuAboutUs = new System.Windows.Forms.ToolStripMenuItem();
@@ -95,16 +95,16 @@ namespace meterial
             this.btConfig.UseVisualStyleBackColor = true;
             this.btConfig.Click += new System.EventHandler(this.btConfig_Click);
             // 
-            // btUpdate
+            // btDataBak
             // 
-            this.btUpdate.ForeColor = System.Drawing.Color.Black;
-            this.btUpdate.Location = new System.Drawing.Point(490, 296);
-            this.btUpdate.Name = "btUpdate";
-            this.btUpdate.Size = new System.Drawing.Size(93, 34);
-            this.btUpdate.TabIndex = 3;
-            this.btUpdate.Text = "数据备份";
-            this.btUpdate.UseVisualStyleBackColor = true;
-            this.btUpdate.Click += new System.EventHandler(this.btUpdate_Click);
+            this.btDataBak.ForeColor = System.Drawing.Color.Black;
+            this.btDataBak.Location = new System.Drawing.Point(490, 296);
+            this.btDataBak.Name = "btDataBak";
+            this.btDataBak.Size = new System.Drawing.Size(93, 34);
+            this.btDataBak.TabIndex = 3;
+            this.btDataBak.Text = "数据备份";
+            this.btDataBak.UseVisualStyleBackColor = true;
+            this.btDataBak.Click += new System.EventHandler(this.btDataBak_Click);
             // 
             // menuStrip1
             // 
@@ -124,7 +124,7 @@ namespace meterial
             this.menuWareCofig,
             this.menuCoinCofig,
             this.menuSystemCofig,
-            this.menuDateBak});
+            this.menuDataBak});
             this.MenuOption.Name = "MenuOption";
             this.MenuOption.Size = new System.Drawing.Size(65, 20);
             this.MenuOption.Text = "操作菜单";
@@ -157,12 +157,12 @@ namespace meterial
             this.menuSystemCofig.Text = "系统设置";
             this.menuSystemCofig.Click += new System.EventHandler(this.menuSystemCofig_Click);
             // 
-            // menuDateBak
+            // menuDataBak
             // 
-            this.menuDateBak.Name = "menuDateBak";
-            this.menuDateBak.Size = new System.Drawing.Size(118, 22);
-            this.menuDateBak.Text = "数据备份";
-            this.menuDateBak.Click += new System.EventHandler(this.menuDateBak_Click);
+            this.menuDataBak.Name = "menuDataBak";
+            this.menuDataBak.Size = new System.Drawing.Size(118, 22);
+            this.menuDataBak.Text = "数据备份";
+            this.menuDataBak.Click += new System.EventHandler(this.menuDataBak_Click);
             // 
             // menuAbout
             // 
@@ -209,7 +209,7 @@ namespace meterial
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(852, 473);
-            this.Controls.Add(this.btUpdate);
+            this.Controls.Add(this.btDataBak);
             this.Controls.Add(this.btConfig);
             this.Controls.Add(this.btWare);
             this.Controls.Add(this.btCoin);

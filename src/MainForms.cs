@@ -155,7 +155,7 @@ namespace meterial
             ShowChildForm("meterial.config.admin");
         }
 
-        private void btUpdate_Click(object sender, System.EventArgs e)
+        private void btDataBak_Click(object sender, System.EventArgs e)
         {
             try
             {
@@ -209,7 +209,7 @@ namespace meterial
             ShowChildForm("meterial.config.admin");
         }
 
-        private void menuDateBak_Click(object sender, EventArgs e)
+        private void menuDataBak_Click(object sender, EventArgs e)
         {
             try
             {

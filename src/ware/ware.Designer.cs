@@ -28,7 +28,7 @@ namespace meterial.ware {
         private System.Windows.Forms.Button btExcel;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox txDepartment;
-        private System.Windows.Forms.Button dtDepartment;
+        private System.Windows.Forms.Button btDepartmentAdd;
         
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
@@ -55,7 +55,7 @@ namespace meterial.ware {
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.label6 = new System.Windows.Forms.Label();
             this.txDepartment = new System.Windows.Forms.TextBox();
-            this.dtDepartment = new System.Windows.Forms.Button();
+            this.btDepartmentAdd = new System.Windows.Forms.Button();
             this.btExcel = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.txClass = new System.Windows.Forms.TextBox();
@@ -209,7 +209,7 @@ namespace meterial.ware {
             // 
             this.groupBox2.Controls.Add(this.label6);
             this.groupBox2.Controls.Add(this.txDepartment);
-            this.groupBox2.Controls.Add(this.dtDepartment);
+            this.groupBox2.Controls.Add(this.btDepartmentAdd);
             this.groupBox2.Controls.Add(this.btExcel);
             this.groupBox2.Controls.Add(this.label5);
             this.groupBox2.Controls.Add(this.txClass);
@@ -238,15 +238,15 @@ namespace meterial.ware {
             this.txDepartment.Size = new System.Drawing.Size(100, 21);
             this.txDepartment.TabIndex = 15;
             // 
-            // dtDepartment
+            // btDepartmentAdd
             // 
-            this.dtDepartment.Location = new System.Drawing.Point(735, 14);
-            this.dtDepartment.Name = "dtDepartment";
-            this.dtDepartment.Size = new System.Drawing.Size(102, 23);
-            this.dtDepartment.TabIndex = 14;
-            this.dtDepartment.Text = "类别添加";
-            this.dtDepartment.UseVisualStyleBackColor = true;
-            this.dtDepartment.Click += new System.EventHandler(this.dtDepartment_Click);
+            this.btDepartmentAdd.Location = new System.Drawing.Point(735, 14);
+            this.btDepartmentAdd.Name = "btDepartmentAdd";
+            this.btDepartmentAdd.Size = new System.Drawing.Size(102, 23);
+            this.btDepartmentAdd.TabIndex = 14;
+            this.btDepartmentAdd.Text = "类别添加";
+            this.btDepartmentAdd.UseVisualStyleBackColor = true;
+            this.btDepartmentAdd.Click += new System.EventHandler(this.btDepartmentAdd_Click);
             // 
             // btExcel
             // 

@@ -178,7 +178,7 @@ namespace meterial.ware
         }
 
 
-        private void dtDepartment_Click(object sender, EventArgs e)
+        private void btDepartmentAdd_Click(object sender, EventArgs e)
         {
             if (this.txDepartment.Text.Trim() != "")
             {

@@ -107,7 +107,7 @@ public class AdminTests : IDisposable
     {
         Insert("王五", "wang", "办公室");
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mdb");
-        Ui.Run(() => Ui.Call(new MainForms(), "btUpdate_Click"), Ui.SaveAs(file), Ui.Ok);
+        Ui.Run(() => Ui.Call(new MainForms(), "btDataBak_Click"), Ui.SaveAs(file), Ui.Ok);
         Assert.Equal("备份成功！", Ui.Shown.Last());
         DataTable copy = new DbObject(file).ExecuteQuery("SELECT USERNAME FROM PERSONNEL", "PERSONNEL").Tables["PERSONNEL"];
         Assert.Equal("王五", copy.Rows.Cast<DataRow>().Single()["USERNAME"]);
